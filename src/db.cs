@@ -786,6 +786,20 @@ namespace FastLearner {
         }
 
         /// <summary>
+        /// Moves every word of one group into another; the emptied group itself stays.
+        /// </summary>
+        public void MoveWordsToGroup(long fromGroup, long toGroup) {
+            Connect();
+            SQLiteCommand cmd = con.CreateCommand();
+            cmd.CommandText = "UPDATE groupword SET idgroup=@to WHERE idgroup=@from;";
+            cmd.Parameters.AddWithValue("@to", toGroup);
+            cmd.Parameters.AddWithValue("@from", fromGroup);
+            cmd.ExecuteNonQuery();
+            cmd.Dispose();
+            Disconnect();
+        }
+
+        /// <summary>
         /// Words are deleted before the remaining group links are removed, because the word ids are
         /// found through those links.
         /// </summary>

@@ -138,6 +138,7 @@ namespace FastLearner
             this.miMergeGroups.Name = "miMergeGroups";
             this.miMergeGroups.Size = new System.Drawing.Size(194, 22);
             this.miMergeGroups.Text = "Merge groups";
+            this.miMergeGroups.Click += new System.EventHandler(this.miMergeGroups_Click);
             // 
             // toolStripMenuItem5
             // 
@@ -384,6 +385,7 @@ namespace FastLearner
             this.miMainMergeGroups.Name = "miMainMergeGroups";
             this.miMainMergeGroups.Size = new System.Drawing.Size(194, 22);
             this.miMainMergeGroups.Text = "Merge";
+            this.miMainMergeGroups.Click += new System.EventHandler(this.miMergeGroups_Click);
             // 
             // mnuMainClearTemp
             // 

@@ -107,6 +107,39 @@ namespace FastLearner
 
         }
 
+        private void miMergeGroups_Click(object sender, EventArgs e)
+        {
+            MergeSelectedGroups();
+        }
+
+        /// <summary>
+        /// The selected groups merge into the first selected one; the temporary group takes no
+        /// part. Items are moved before the emptied groups are deleted, since deleting a group
+        /// deletes its items.
+        /// </summary>
+        private void MergeSelectedGroups()
+        {
+            List<long> groups = new List<long>();
+            foreach (ListViewItem lvi in lvGroups.SelectedItems)
+                if ((long)lvi.Tag >= 0)
+                    groups.Add((long)lvi.Tag);
+
+            if (groups.Count < 2)
+                return;
+
+            if (MessageBox.Show(this, common.uiTrans.Trans("DBEDIT_MERGE_GROUPS_CONFIRMATION"), this.Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
+                return;
+
+            lvTools.SaveChecks();
+            for (int i = 1; i < groups.Count; i++)
+            {
+                common.mainDB.MoveWordsToGroup(groups[i], groups[0]);
+                common.mainDB.DeleteGroup(groups[i]);
+            }
+
+            ListAll();
+        }
+
         private void deleteWordToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DeleteSelectedWords();

@@ -1,0 +1,143 @@
+using System;
+using System.Windows.Forms;
+
+namespace FastLearner
+{
+    public partial class frmMain : Form, FormTranslation
+    {
+        /// <summary>
+        /// The page hosted in the client area: the start page, a test page or the results. Callers
+        /// set it, parent the page to this window and close the old page themselves.
+        /// </summary>
+        internal Form childPage;
+
+        public frmMain()
+        {
+            InitializeComponent();
+        }
+
+        private void frmMain_Load(object sender, EventArgs e)
+        {
+            common.mainForm = this;
+            common.Init();
+            common.mainDB.Initialize();
+
+            long id = common.mainDB.GetUserToAutoload();
+            if (id >= 0)
+            {
+                common.mainDB.currentUser = id;
+            }
+            else if (new frmSelectUser().ShowDialog() != DialogResult.OK)
+            {
+                this.Close();
+                return;
+            }
+
+            common.ReadConfig(common.GetCurrentConfigFilename());
+            this.Size = common.config.mainWindowSize;
+            this.Location = common.config.mainWindowPos;
+            if (common.config.mainWindowMaximized)
+                this.WindowState = FormWindowState.Maximized;
+
+            Translate();
+            ShowStartPage();
+        }
+
+        private void ShowStartPage()
+        {
+            childPage = new FrmStartPage();
+            childPage.TopLevel = false;
+            childPage.Parent = this;
+            childPage.Show();
+        }
+
+        /// <summary>
+        /// Every hosted page fills the area between the menu and the status bar. The start page
+        /// coming back means no test runs any more.
+        /// </summary>
+        private void frmMain_ControlAdded(object sender, ControlEventArgs e)
+        {
+            if (!(e.Control is Form))
+                return;
+
+            e.Control.Dock = DockStyle.Fill;
+            e.Control.BringToFront();
+            if (e.Control is FrmStartPage)
+                miDBEdit.Enabled = miSwitchProfile.Enabled = true;
+        }
+
+        internal void DisableMenuItems()
+        {
+            miDBEdit.Enabled = miSwitchProfile.Enabled = false;
+        }
+
+        internal void ShowMessage(string message)
+        {
+            lblStatus.Text = message;
+        }
+
+        private void RefreshStartPage()
+        {
+            if (childPage is FrmStartPage)
+                ((FrmStartPage)childPage).ListGroups();
+        }
+
+        private void SaveSettings()
+        {
+            // Only normal-state bounds are stored, as in the database editor.
+            common.config.mainWindowMaximized = this.WindowState == FormWindowState.Maximized;
+            if (this.WindowState == FormWindowState.Normal)
+            {
+                common.config.mainWindowSize = this.Size;
+                common.config.mainWindowPos = this.Location;
+            }
+            common.WriteConfig(common.GetCurrentConfigFilename());
+        }
+
+        private void miDBEdit_Click(object sender, EventArgs e)
+        {
+            new frmDBEdit().ShowDialog(this);
+            RefreshStartPage();
+        }
+
+        private void miSettings_Click(object sender, EventArgs e)
+        {
+            new frmSettings().ShowDialog(this);
+            RefreshStartPage();
+        }
+
+        private void miSwitchProfile_Click(object sender, EventArgs e)
+        {
+            // The start page saves its options into the old profile's settings when it closes.
+            childPage.Close();
+            SaveSettings();
+            new frmSelectUser().ShowDialog(this);
+            common.ReadConfig(common.GetCurrentConfigFilename());
+            Translate();
+            ShowStartPage();
+        }
+
+        private void miExit_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (childPage == null)
+                return;
+
+            childPage.Close();
+            SaveSettings();
+        }
+
+        public void Translate()
+        {
+            this.Text = common.uiTrans.Trans("MAIN_WND_TITLE");
+            miDBEdit.Text = common.uiTrans.Trans("MAIN_MI_DBEDIT");
+            miSettings.Text = common.uiTrans.Trans("MAIN_MI_SETTINGS");
+            miSwitchProfile.Text = common.uiTrans.Trans("MAIN_MI_SWITCH_PROFILE");
+            miExit.Text = common.uiTrans.Trans("MAIN_MI_EXIT");
+        }
+    }
+}

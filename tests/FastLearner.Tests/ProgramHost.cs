@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using FastLearner;
+
+namespace FastLearner.Tests
+{
+    /// <summary>
+    /// Starts the program as Program.Main does, on a data folder of its own, with an autoload
+    /// profile so that no dialog waits for a user.
+    /// </summary>
+    internal static class ProgramHost
+    {
+        internal static string NewDataFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "fl-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
+            return dir;
+        }
+
+        /// <summary>A fresh data folder with the program's database and one autoload profile.</summary>
+        internal static long NewProfile(string name = "Tester")
+        {
+            NewDataFolder();
+            common.Init();
+            common.mainDB.Initialize();
+            long id = common.mainDB.InsertUser(name);
+            common.mainDB.SetUserToAutoload(id);
+            return id;
+        }
+
+        internal static frmMain Start()
+        {
+            frmMain main = new frmMain();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        internal static frmMain StartNew()
+        {
+            NewProfile();
+            return Start();
+        }
+
+        internal static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        internal static void Click(Control parent, string name)
+        {
+            Find<Button>(parent, name).PerformClick();
+            Application.DoEvents();
+        }
+
+        internal static ListViewItem Group(Control page, string name)
+        {
+            foreach (ListViewItem item in Find<ListView>(page, "lvGroups").Items)
+                if (item.Text == name)
+                    return item;
+            return null;
+        }
+    }
+}
