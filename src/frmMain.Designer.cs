@@ -101,7 +101,7 @@ namespace FastLearner
             this.Controls.Add(this.statusStrip);
             this.Controls.Add(this.mainMenu);
             this.MainMenuStrip = this.mainMenu;
-            this.MinimumSize = new System.Drawing.Size(381, 391);
+            this.MinimumSize = new System.Drawing.Size(440, 400);
             this.Name = "frmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "frmMain";

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace FastLearner
@@ -34,7 +35,9 @@ namespace FastLearner
             }
 
             common.ReadConfig(common.GetCurrentConfigFilename());
-            this.Size = common.config.mainWindowSize;
+            // Mono does not hold a restored size to MinimumSize as .NET does.
+            this.Size = new Size(Math.Max(common.config.mainWindowSize.Width, MinimumSize.Width),
+                Math.Max(common.config.mainWindowSize.Height, MinimumSize.Height));
             this.Location = common.config.mainWindowPos;
             if (common.config.mainWindowMaximized)
                 this.WindowState = FormWindowState.Maximized;
@@ -52,8 +55,8 @@ namespace FastLearner
         }
 
         /// <summary>
-        /// Every hosted page fills the area between the menu and the status bar. The start page
-        /// coming back means no test runs any more.
+        /// Every hosted page fills the area between the menu and the status bar and starts with an
+        /// empty status line. The start page coming back means no test runs any more.
         /// </summary>
         private void frmMain_ControlAdded(object sender, ControlEventArgs e)
         {
@@ -62,6 +65,7 @@ namespace FastLearner
 
             e.Control.Dock = DockStyle.Fill;
             e.Control.BringToFront();
+            ShowMessage("");
             if (e.Control is FrmStartPage)
                 miDBEdit.Enabled = miSwitchProfile.Enabled = true;
         }

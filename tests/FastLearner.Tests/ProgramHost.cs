@@ -44,6 +44,34 @@ namespace FastLearner.Tests
             return Start();
         }
 
+        /// <summary>
+        /// Answers the next modal window (a dialog of the program or a message box) as soon as it
+        /// is open, from a timer that runs inside that window's message loop.
+        /// </summary>
+        internal static void WhenOpen(Func<Form, bool> isIt, Action<Form> answer)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Visible && isIt(f))
+                    {
+                        timer.Stop();
+                        answer(f);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        internal static void AnswerMessageBox(DialogResult result)
+        {
+            WhenOpen(f => f.GetType().Name.Contains("MessageBox"), f => f.DialogResult = result);
+        }
+
         internal static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];
