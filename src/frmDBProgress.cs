@@ -12,7 +12,7 @@ namespace FastLearner {
         /// <summary>
         /// A listing that ends before this delay never shows the dialog.
         /// </summary>
-        const int showDelayMs = 500;
+        const int showDelayMs = 250;
 
         Form parentForm = null;
         DateTime showTime = DateTime.MaxValue;
