@@ -1456,7 +1456,7 @@ namespace FastLearner {
                 return;
             }
 
-            if (learned1 == DateTime.MinValue && learned2 == DateTime.MinValue && known == 0 && unknown == 0) {
+            if (learned1 == DateTime.MinValue && learned2 == DateTime.MinValue && known == 0 && unknown == 0 && intemp == 0) {
                 DeleteResult(idword);
             }
 

@@ -19,7 +19,10 @@ namespace FastLearner.Tests
             return dir;
         }
 
-        /// <summary>A fresh data folder with the program's database and one autoload profile.</summary>
+        /// <summary>
+        /// A fresh data folder with the program's database and one current autoload profile,
+        /// whose settings are read as at the program's start.
+        /// </summary>
         internal static long NewProfile(string name = "Tester")
         {
             NewDataFolder();
@@ -27,6 +30,8 @@ namespace FastLearner.Tests
             common.mainDB.Initialize();
             long id = common.mainDB.InsertUser(name);
             common.mainDB.SetUserToAutoload(id);
+            common.mainDB.currentUser = id;
+            common.ReadConfig(common.GetCurrentConfigFilename());
             return id;
         }
 
