@@ -69,8 +69,7 @@ namespace FastLearner.Tests
             ProgramHost.Group(editor, common.uiTrans.Trans("TEMP_GROUP_NAME")).Selected = true;
 
             ProgramHost.AnswerMessageBox(DialogResult.OK);
-            MenuStrip menu = ProgramHost.Find<MenuStrip>(editor, "DBEditMenu");
-            ((ToolStripMenuItem)menu.Items["miGroups"]).DropDownItems["miMainMergeGroups"].PerformClick();
+            ProgramHost.MenuItem(editor, "miMainMergeGroups").PerformClick();
 
             int items;
             common.mainDB.GetGroupInfo(clothes, out items);
@@ -78,6 +77,60 @@ namespace FastLearner.Tests
             Assert.False(common.mainDB.GroupExists(fruit));
             Assert.Equal(1, common.mainDB.GetNumberOfTempGroupItems());
             Assert.Null(ProgramHost.Group(editor, "Fruit"));
+            editor.Close();
+            main.Close();
+        }
+
+        [Fact]
+        public void ItemsAreAddedDeletedAndTakenOutOfTheTemporaryGroup()
+        {
+            frmMain main;
+            frmDBEdit editor = OpenEditor(out main);
+            common.mainDB.UpdateResults(1, System.DateTime.MinValue, System.DateTime.MinValue, 1, 0, 1);
+            ProgramHost.Group(editor, "Clothes").Checked = true;
+            ProgramHost.Group(editor, "Clothes").Selected = true;
+            ListView words = ProgramHost.Find<ListView>(editor, "lvWords");
+
+            ProgramHost.WhenOpen(f => f is frmAddEdit, f =>
+            {
+                ProgramHost.Find<TextBox>(f, "txtLang1").Text = "belt";
+                ProgramHost.Find<TextBox>(f, "txtLang2").Text = "pásek";
+                ProgramHost.Click(f, "btnAdd");
+                ProgramHost.Click(f, "btnCancel");
+            });
+            ProgramHost.MenuItem(editor, "miMainAddWord").PerformClick();
+            Assert.Equal(18, words.Items.Count);
+
+            foreach (ListViewItem item in words.Items)
+                item.Selected = item.Text == "trousers" || item.Text == "belt";
+            ProgramHost.MenuItem(editor, "miMainRemoveFromTemp").PerformClick();
+            Assert.Equal(0, common.mainDB.GetNumberOfTempGroupItems());
+
+            foreach (ListViewItem item in words.Items)
+                item.Selected = item.Text == "trousers" || item.Text == "belt";
+            ProgramHost.AnswerMessageBox(DialogResult.OK);
+            ProgramHost.MenuItem(editor, "miMainDeleteWord").PerformClick();
+            Assert.Equal(16, words.Items.Count);
+            Assert.Equal("16", ProgramHost.Group(editor, "Clothes").SubItems[1].Text);
+            editor.Close();
+            main.Close();
+        }
+
+        [Fact]
+        public void TheEditorOpensWhereItWasClosed()
+        {
+            frmMain main;
+            frmDBEdit editor = OpenEditor(out main);
+            editor.Location = new System.Drawing.Point(60, 70);
+            editor.Size = new System.Drawing.Size(600, 420);
+            editor.Close();
+
+            editor = new frmDBEdit();
+            editor.Show();
+            Application.DoEvents();
+
+            Assert.Equal(new System.Drawing.Point(60, 70), editor.Location);
+            Assert.Equal(new System.Drawing.Size(600, 420), editor.Size);
             editor.Close();
             main.Close();
         }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using FastLearner;
 
@@ -86,6 +87,12 @@ namespace FastLearner.Tests
         {
             Find<Button>(parent, name).PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>A menu item of a window, context menus included, by its name.</summary>
+        internal static ToolStripItem MenuItem(Form form, string name)
+        {
+            return (ToolStripItem)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         internal static ListViewItem Group(Control page, string name)

@@ -139,5 +139,28 @@ namespace FastLearner.Tests
             Assert.IsType<frmTestResults>(main.childPage);
             main.Close();
         }
+
+        [Fact]
+        public void CorrectingTheCurrentItemShowsAndStoresTheNewTexts()
+        {
+            frmMain main = StartWithClothesChecked();
+            ProgramHost.Click(main.childPage, "btnStartTest");
+            Form page = main.childPage;
+            long id = common.mainTest.currentWord;
+
+            ProgramHost.WhenOpen(f => f is frmAddEdit, f =>
+            {
+                ProgramHost.Find<TextBox>(f, "txtLang1").Text = "fixed";
+                ProgramHost.Click(f, "btnSave");
+            });
+            ProgramHost.Click(page, "btnCorrect");
+
+            Assert.Equal("fixed", ProgramHost.Find<Label>(page, "lblQuestion").Text);
+            Assert.Equal(common.mainTest.lang2, Answer(page));
+            string q, a;
+            common.mainDB.GetWordsRecord(id, out q, out a);
+            Assert.Equal("fixed", q);
+            main.Close();
+        }
     }
 }

@@ -1,0 +1,53 @@
+using System;
+using System.Windows.Forms;
+using FastLearner;
+using Xunit;
+
+namespace FastLearner.Tests
+{
+    public class StartPageTests
+    {
+        [Fact]
+        public void LearnedTooCountsLearnedItemsAndClearingTheTemporaryGroupRemovesIt()
+        {
+            ProgramHost.NewProfile();
+            common.mainDB.UpdateResults(1, DateTime.Now, DateTime.MinValue, 1, 0, 1);
+            frmMain main = ProgramHost.Start();
+            Form page = main.childPage;
+            ProgramHost.Group(page, "Clothes").Checked = true;
+            Label toTest = ProgramHost.Find<Label>(page, "lblItemsToTest");
+            Assert.Equal("16", toTest.Text);
+
+            ProgramHost.Find<CheckBox>(page, "chkIncludeLearned").Checked = true;
+            Assert.Equal("17", toTest.Text);
+            Assert.True(common.config.includeLearnedWords);
+
+            string temp = common.uiTrans.Trans("TEMP_GROUP_NAME");
+            ProgramHost.Group(page, "Clothes").Checked = false;
+            ProgramHost.Group(page, temp).Checked = true;
+            Assert.Equal("1", toTest.Text);
+            ProgramHost.MenuItem(page, "mnuClearTemp").PerformClick();
+            Assert.Null(ProgramHost.Group(page, temp));
+            Assert.Equal("0", toTest.Text);
+            main.Close();
+        }
+
+        [Fact]
+        public void ClickingAColumnSortsByItAndAgainReversesTheOrder()
+        {
+            frmMain main = ProgramHost.StartNew();
+            common.mainDB.InsertGroup("Animals");
+            ((FrmStartPage)main.childPage).ListGroups();
+            ListView groups = ProgramHost.Find<ListView>(main.childPage, "lvGroups");
+            Assert.Equal("Animals", groups.Items[0].Text);
+
+            typeof(ListView).GetMethod("OnColumnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(groups, new object[] { new ColumnClickEventArgs(0) });
+
+            Assert.Equal("Clothes", groups.Items[0].Text);
+            Assert.EndsWith(" -", groups.Columns[0].Text);
+            Assert.Equal(1, common.config.testSelectGroupsSortOrder[0]);
+            main.Close();
+        }
+    }
+}
