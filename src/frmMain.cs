@@ -43,12 +43,15 @@ namespace FastLearner
                 this.WindowState = FormWindowState.Maximized;
 
             Translate();
-            ShowStartPage();
+            ShowPage(new FrmStartPage());
         }
 
-        private void ShowStartPage()
+        /// <summary>
+        /// Hosts a page in the client area; the caller closes the old page.
+        /// </summary>
+        internal void ShowPage(Form page)
         {
-            childPage = new FrmStartPage();
+            childPage = page;
             childPage.TopLevel = false;
             childPage.Parent = this;
             childPage.Show();
@@ -118,7 +121,7 @@ namespace FastLearner
             new frmSelectUser().ShowDialog(this);
             common.ReadConfig(common.GetCurrentConfigFilename());
             Translate();
-            ShowStartPage();
+            ShowPage(new FrmStartPage());
         }
 
         private void miExit_Click(object sender, EventArgs e)

@@ -67,10 +67,7 @@ namespace FastLearner
     {
       // FinishTest is not called here: frmTestResults tells an aborted test by finished still
       // being false, and finishes it itself.
-      common.mainForm.childPage = new frmTestResults();
-      common.mainForm.childPage.TopLevel = false;
-      common.mainForm.childPage.Parent = common.mainForm;
-      common.mainForm.childPage.Show();
+      common.mainForm.ShowPage(new frmTestResults());
       this.Close();
     }
 
