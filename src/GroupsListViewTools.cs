@@ -291,9 +291,7 @@ namespace FastLearner
 			{
 				ListViewColumns id = GetColumnID(i);
 				cfgColumns.Add(id);
-				// The width is taken from index i while the id comes from display position i, so
-				// the two can belong to different columns once columns are reordered.
-				cfgColumnSizes[(int)id] = lv.Columns[i].Width;
+				cfgColumnSizes[(int)id] = lv.Columns[GetColumnIndex(id)].Width;
 			}
 		}
 		internal void RefreshColumnNames()

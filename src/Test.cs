@@ -352,23 +352,15 @@ namespace FastLearner
             frmAddEdit frm = new frmAddEdit();
             long id = common.mainTest.currentWord;
 
-            // After a save the edited text is reloaded, with sides swapped to match an inversed
-            // test.
+            // After a save the edited text is reloaded as stored; the lang1/lang2 getters swap
+            // the sides for an inversed test.
             if (frm.ShowSaveDialog(id) == DialogResult.OK)
             {
                 string q;
                 string a;
                 common.mainDB.GetWordsRecord(id, out q, out a);
-                if (common.config.inversedTest)
-                {
-                    testItems[_currentWordIndex].lang1 = a;
-                    testItems[_currentWordIndex].lang2 = q;
-                }
-                else
-                {
-                    testItems[_currentWordIndex].lang1 = q;
-                    testItems[_currentWordIndex].lang2 = a;
-                }
+                testItems[_currentWordIndex].lang1 = q;
+                testItems[_currentWordIndex].lang2 = a;
 
                 return true;
             }

@@ -509,7 +509,7 @@ namespace FastLearner {
             Connect();
             SQLiteCommand cmd = new SQLiteCommand();
             cmd = con.CreateCommand();
-            cmd.CommandText = "SELECT * FROM results WHERE intemp=" + idgroup + ";";
+            cmd.CommandText = "SELECT results.* FROM words,results WHERE words.id=results.idword AND intemp=" + idgroup + " AND iduser=" + currentUser + " ;";
             SQLiteDataReader r = cmd.ExecuteReader();
             while (r.Read()) {
                 DateTime learned1;
@@ -1035,7 +1035,7 @@ namespace FastLearner {
                 firstNL = 30;
             }
 
-            if (str.Length < firstNL) {
+            if (str.Length <= firstNL) {
                 return str;
             } else {
                 return str.Substring(0, firstNL) + "...";
@@ -1280,9 +1280,7 @@ namespace FastLearner {
                 item.id = (long)r["id"];
 
                 DateTime learned1 = DateTime.MinValue;
-                // Unlike the other readers, a missing learned2 defaults to DateTime.MaxValue here.
-                // This only affects item.learned.
-                DateTime learned2 = DateTime.MaxValue;
+                DateTime learned2 = DateTime.MinValue;
                 if (r["learned1"] != DBNull.Value) {
                     learned1 = (DateTime)r["learned1"];
                 }

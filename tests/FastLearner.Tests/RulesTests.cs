@@ -82,6 +82,38 @@ namespace FastLearner.Tests
             Assert.Equal(common.uiTrans.Trans("DIFF_NORMAL"), difficulty[4]);
             Assert.Equal(common.uiTrans.Trans("DIFF_UNKNOWN"), difficulty[5]);
         }
+
+        [Fact]
+        public void ItemListCutsTextsOnlyPastThirtyCharacters()
+        {
+            ProgramHost.NewProfile();
+            long group = common.mainDB.InsertGroup("Long");
+            string thirty = new string('a', 30);
+            common.mainDB.InsertWord(thirty, "b", group);
+            common.mainDB.InsertWord(thirty + "c", "b", group);
+            ListView lv = new ListView();
+            lv.Columns.Add("").Tag = GroupsListViewTools.ListViewColumns.name;
+
+            common.mainDB.ListWords(lv, new List<long> { group }, null);
+
+            Assert.Equal(new[] { thirty, thirty + "..." }, new[] { lv.Items[0].Text, lv.Items[1].Text });
+        }
+
+        [Fact]
+        public void TheTemporaryGroupCountsOnlyTheCurrentProfilesExistingItems()
+        {
+            ProgramHost.NewProfile("Ann");
+            common.mainDB.UpdateResults(1, DateTime.MinValue, DateTime.MinValue, 0, 0, 1);
+            common.mainDB.currentUser = common.mainDB.InsertUser("Bob");
+            common.mainDB.UpdateResults(2, DateTime.MinValue, DateTime.MinValue, 0, 0, 1);
+            common.mainDB.UpdateResults(3, DateTime.MinValue, DateTime.MinValue, 0, 0, 1);
+            common.mainDB.DeleteWords(new List<long> { 3 });
+            int words, learned, toTest;
+
+            common.mainDB.GetTempGroupInfo(-1, out words, out learned, out toTest);
+
+            Assert.Equal(new[] { 1, 1 }, new[] { words, toTest });
+        }
     }
 
     public class TestRulesTests
@@ -107,6 +139,19 @@ namespace FastLearner.Tests
             Assert.Equal(DateTime.MinValue, learned1);
             Assert.NotEqual(DateTime.MinValue, learned2);
             Assert.Equal(1, known);
+        }
+
+        [Fact]
+        public void KnowingANeverLearnedItemInAnInvertedTestDoesNotLearnIt()
+        {
+            ProgramHost.NewProfile();
+            common.config.inversedTest = true;
+            common.mainTest.LoadTest(new List<long> { common.mainDB.GetGroupID("Clothes") });
+
+            common.mainTest.MarkAsKnown();
+
+            Assert.Equal(0, common.mainTest.learned);
+            Assert.Equal(16, common.mainTest.restCount);
         }
 
         [Fact]

@@ -49,5 +49,19 @@ namespace FastLearner.Tests
             Assert.Equal(1, common.config.testSelectGroupsSortOrder[0]);
             main.Close();
         }
+
+        [Fact]
+        public void ReorderedColumnsKeepTheirWidths()
+        {
+            frmMain main = ProgramHost.StartNew();
+            ListView groups = ProgramHost.Find<ListView>(main.childPage, "lvGroups");
+            groups.Columns[0].Width = 150;
+            groups.Columns[1].Width = 70;
+            groups.Columns[1].DisplayIndex = 0;
+
+            main.Close();
+
+            Assert.Equal(new long[] { 150, 70 }, new[] { common.config.testSelectGroupsCollumnsSize[0], common.config.testSelectGroupsCollumnsSize[4] });
+        }
     }
 }

@@ -162,5 +162,21 @@ namespace FastLearner.Tests
             Assert.Equal("fixed", q);
             main.Close();
         }
+
+        [Fact]
+        public void CorrectingAnItemInAnInvertedTestKeepsItsSides()
+        {
+            frmMain main = StartWithClothesChecked();
+            ProgramHost.Find<CheckBox>(main.childPage, "chkInversedTest").Checked = true;
+            ProgramHost.Click(main.childPage, "btnStartTest");
+            Form page = main.childPage;
+            string question = ProgramHost.Find<Label>(page, "lblQuestion").Text;
+
+            ProgramHost.WhenOpen(f => f is frmAddEdit, f => ProgramHost.Click(f, "btnSave"));
+            ProgramHost.Click(page, "btnCorrect");
+
+            Assert.Equal(question, ProgramHost.Find<Label>(page, "lblQuestion").Text);
+            main.Close();
+        }
     }
 }
