@@ -136,10 +136,10 @@ namespace FastLearner
 					col.Width = (int)cfgColumnSizes[(int)colType];
 					col.TextAlign = HorizontalAlignment.Right;
 				}
-				// change display order
+				// change display order: after the columns added so far, skipped entries not counted
 				if (colType == ListViewColumns.name)
 				{
-					lv.Columns[0].DisplayIndex = i;
+					lv.Columns[0].DisplayIndex = lv.Columns.Count - 1;
 				}
 			}
 
@@ -222,7 +222,9 @@ namespace FastLearner
 			{
 				if ((c.Tag is ListViewColumns) && (ListViewColumns)c.Tag == id)
 				{
+					lv.Columns.Remove(c);
 					c.Dispose();
+					return;
 				}
 			}
 		}

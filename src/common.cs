@@ -103,11 +103,10 @@ namespace FastLearner
                     return;
                 }
                 XmlSerializer serializer = new XmlSerializer(typeof(AppSettings));
-                FileStream fs = new FileStream(filename, FileMode.Open);
-                config = (AppSettings)serializer.Deserialize(fs);
-                fs.Close();
+                using (FileStream fs = new FileStream(filename, FileMode.Open))
+                    config = (AppSettings)serializer.Deserialize(fs);
             }
-            catch (FileNotFoundException)
+            catch (Exception e) when (e is IOException || e is InvalidOperationException)
             {
                 config = new AppSettings();
             }

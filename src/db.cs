@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Data.SQLite;
+using System.Globalization;
 
 using FastLearner;
 
@@ -1396,8 +1397,8 @@ namespace FastLearner {
         /// row is written for curUser.
         /// </summary>
         public bool InsertResults(long idword, DateTime learned1, DateTime learned2, int known, int unknown, int intemp) {
-            string learnedStr1 = learned1.ToString("yyyy-MM-dd HH:mm:ss");
-            string learnedStr2 = learned2.ToString("yyyy-MM-dd HH:mm:ss");
+            string learnedStr1 = learned1.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+            string learnedStr2 = learned2.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             if (known < 0) {
                 known = 0;
             }
@@ -1458,8 +1459,8 @@ namespace FastLearner {
                 DeleteResult(idword);
             }
 
-            string learnedStr1 = learned1.ToString("yyyy-MM-dd HH:mm:ss");
-            string learnedStr2 = learned2.ToString("yyyy-MM-dd HH:mm:ss");
+            string learnedStr1 = learned1.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+            string learnedStr2 = learned2.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             if (known < 0) {
                 known = 0;
             }
@@ -1514,7 +1515,8 @@ namespace FastLearner {
 
         /// <summary>
         /// The base is the lowercased name with only a-z and 0-9 kept, so "Ann Lee" becomes
-        /// "annlee". If that is taken, the suffixes 2, 3 and so on are tried in order.
+        /// "annlee"; a name with none of them gets "user". If that is taken, the suffixes 2, 3 and
+        /// so on are tried in order.
         /// </summary>
         private string GetNewCfgName(string name) {
             string newName = SimplifyUserName(name);
@@ -1524,6 +1526,7 @@ namespace FastLearner {
                     firstguess += newName[c];
                 }
             }
+            if (firstguess == "") firstguess = "user";
             string testname = firstguess;
             int counter = 2;
             while (CfgNameExists(testname)) {

@@ -137,6 +137,11 @@ namespace FastLearner {
             // updownKnown
             // 
             this.updownKnown.Location = new System.Drawing.Point(165, 71);
+            this.updownKnown.Maximum = new decimal(new int[] {
+            2147483647,
+            0,
+            0,
+            0});
             this.updownKnown.Name = "updownKnown";
             this.updownKnown.Size = new System.Drawing.Size(45, 20);
             this.updownKnown.TabIndex = 2;
@@ -144,6 +149,11 @@ namespace FastLearner {
             // updownUnknown
             // 
             this.updownUnknown.Location = new System.Drawing.Point(165, 97);
+            this.updownUnknown.Maximum = new decimal(new int[] {
+            2147483647,
+            0,
+            0,
+            0});
             this.updownUnknown.Name = "updownUnknown";
             this.updownUnknown.Size = new System.Drawing.Size(45, 20);
             this.updownUnknown.TabIndex = 3;

@@ -82,8 +82,7 @@ namespace FastLearner {
             else { dtLearned1.Checked = false; }
             if (learned2 != DateTime.MinValue) { dtLearned2.Checked = true; dtLearned2.Value = learned2; }
             else { dtLearned2.Checked = false; }
-            // The up-down controls keep the default 0 to 100 range. A stored count outside it
-            // makes this assignment throw.
+            // The up-down controls take any count that an int column holds.
             updownKnown.Value = known;
             updownUnknown.Value = unknown;
             // This only ever checks the box. It starts unchecked, so a zero count leaves it clear.

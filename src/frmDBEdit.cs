@@ -48,6 +48,8 @@ namespace FastLearner
             // A null label means the user cancelled the edit, so the name stays unchanged.
             if (e.Label == null)
                 return;
+            // Group names are unique, so a taken name keeps the old one.
+            if (common.mainDB.GroupExists(e.Label)) { e.CancelEdit = true; return; }
 
             common.mainDB.RenameGroup((long)lvGroups.Items[e.Item].Tag, e.Label);
             
@@ -327,6 +329,7 @@ namespace FastLearner
                 ListGroups();  //list all groups with number of items
                 ListWords();
             }
+            dlg.Dispose();
         }
 
         private void lvWords_ItemActivate(object sender, EventArgs e)
@@ -386,6 +389,7 @@ namespace FastLearner
 
             frmAddEdit dlg = new frmAddEdit();
             dlg.ShowAddDialog(groupId);
+            dlg.Dispose();
 
             // Both lists are refreshed whatever the dialog returned, so changes made in it show
             // up.
@@ -478,6 +482,7 @@ namespace FastLearner
 
             frmImport fr = new frmImport();
             fr.ShowDialog(groupId);
+            fr.Dispose();
 
             ListAll();
         }

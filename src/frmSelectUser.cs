@@ -46,6 +46,7 @@ namespace FastLearner {
                 ListUsers();
                 SelectUser(frm.profileName);
             }
+            frm.Dispose();
             return;
             
         }

@@ -377,6 +377,7 @@ namespace FastLearner
 				{
 				LoadProfiles();
 				}
+			f.Dispose();
 			}
 
 		/// <summary>

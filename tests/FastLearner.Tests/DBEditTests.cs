@@ -117,6 +117,54 @@ namespace FastLearner.Tests
         }
 
         [Fact]
+        public void TheEditDialogShowsCountsOverAHundred()
+        {
+            frmMain main;
+            frmDBEdit editor = OpenEditor(out main);
+            common.mainDB.UpdateResults(1, System.DateTime.MinValue, System.DateTime.MinValue, 150, 120, 0);
+            ProgramHost.Group(editor, "Clothes").Checked = true;
+            foreach (ListViewItem item in ProgramHost.Find<ListView>(editor, "lvWords").Items)
+                item.Selected = (long)item.Tag == 1;
+            decimal known = 0;
+            ProgramHost.WhenOpen(f => f is frmAddEdit, f =>
+            {
+                known = ProgramHost.Find<NumericUpDown>(f, "updownKnown").Value;
+                ProgramHost.Click(f, "btnSave");
+            });
+
+            ProgramHost.MenuItem(editor, "miMainEditWord").PerformClick();
+
+            Assert.Equal(150, known);
+            int knownAfter, unknownAfter;
+            System.DateTime learned1, learned2;
+            common.mainDB.GetResults(1, out learned1, out learned2, out knownAfter, out unknownAfter);
+            Assert.Equal(new[] { 150, 120 }, new[] { knownAfter, unknownAfter });
+            editor.Close();
+            main.Close();
+        }
+
+        [Fact]
+        public void RenamingAGroupToATakenNameKeepsItsName()
+        {
+            frmMain main = ProgramHost.StartNew();
+            long fruit = common.mainDB.InsertGroup("Fruit");
+            frmDBEdit editor = new frmDBEdit();
+            editor.Show();
+            Application.DoEvents();
+            ListView groups = ProgramHost.Find<ListView>(editor, "lvGroups");
+            LabelEditEventArgs edit = new LabelEditEventArgs(ProgramHost.Group(editor, "Fruit").Index, "Clothes");
+
+            typeof(ListView).GetMethod("OnAfterLabelEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(groups, new object[] { edit });
+
+            Assert.True(edit.CancelEdit);
+            Assert.Equal("Fruit", common.mainDB.GetGroupName(fruit));
+            Assert.NotNull(ProgramHost.Group(editor, "Fruit"));
+            editor.Close();
+            main.Close();
+        }
+
+        [Fact]
         public void TheEditorOpensWhereItWasClosed()
         {
             frmMain main;

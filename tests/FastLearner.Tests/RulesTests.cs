@@ -19,6 +19,7 @@ namespace FastLearner.Tests
 
             Assert.Equal(-1, common.mainDB.InsertUser("ANN LEE"));
             Assert.Equal("annlee2", common.mainDB.GetUserCfgName(common.mainDB.InsertUser("Ann-Lee")));
+            Assert.Equal("user", common.mainDB.GetUserCfgName(common.mainDB.InsertUser("Иван")));
         }
 
         [Fact]
@@ -123,6 +124,27 @@ namespace FastLearner.Tests
             ProgramHost.NewProfile();
             common.mainTest.LoadTest(new List<long> { common.mainDB.GetGroupID("Clothes") });
             return common.mainTest.currentWord;
+        }
+
+        [Fact]
+        public void LearnedDatesReadBackUnderACultureWithAnotherTimeSeparator()
+        {
+            ProgramHost.NewProfile();
+            System.Globalization.CultureInfo was = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fi-FI");
+            try
+            {
+                DateTime learned = new DateTime(2024, 5, 1, 14, 30, 0);
+                common.mainDB.UpdateResults(1, learned, DateTime.MinValue, 1, 0, 0);
+                DateTime learned1, learned2;
+                int known, unknown;
+                common.mainDB.GetResults(1, out learned1, out learned2, out known, out unknown);
+                Assert.Equal(learned, learned1);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = was;
+            }
         }
 
         [Fact]

@@ -63,5 +63,36 @@ namespace FastLearner.Tests
 
             Assert.Equal(new long[] { 150, 70 }, new[] { common.config.testSelectGroupsCollumnsSize[0], common.config.testSelectGroupsCollumnsSize[4] });
         }
+
+        [Fact]
+        public void TheColumnMenuRemovesAndAddsAColumn()
+        {
+            frmMain main = ProgramHost.StartNew();
+            ListView groups = ProgramHost.Find<ListView>(main.childPage, "lvGroups");
+            ToolStripMenuItem view = (ToolStripMenuItem)ProgramHost.MenuItem(main.childPage, "mnuViewColumns");
+            ToolStripItem toTest = view.DropDownItems[3];
+            Assert.Equal(GroupsListViewTools.ListViewColumns.testItemsCount, toTest.Tag);
+
+            toTest.PerformClick();
+            Assert.Single(groups.Columns);
+            toTest.PerformClick();
+            Assert.Equal(2, groups.Columns.Count);
+            main.Close();
+        }
+
+        [Fact]
+        public void ASavedColumnThatTheListSkipsDoesNotMoveTheNameColumn()
+        {
+            ProgramHost.NewProfile();
+            common.config.testSelectGroupsCollumns = new System.Collections.Generic.List<GroupsListViewTools.ListViewColumns> {
+                GroupsListViewTools.ListViewColumns.known, GroupsListViewTools.ListViewColumns.name, GroupsListViewTools.ListViewColumns.testItemsCount };
+            common.WriteConfig(common.GetCurrentConfigFilename());
+
+            frmMain main = ProgramHost.Start();
+
+            ListView groups = ProgramHost.Find<ListView>(main.childPage, "lvGroups");
+            Assert.Equal(new[] { 0, 1 }, new[] { groups.Columns[0].DisplayIndex, groups.Columns[1].DisplayIndex });
+            main.Close();
+        }
     }
 }
