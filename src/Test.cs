@@ -356,6 +356,7 @@ namespace FastLearner
             // the sides for an inversed test.
             if (frm.ShowSaveDialog(id) == DialogResult.OK)
             {
+                frm.Dispose();
                 string q;
                 string a;
                 common.mainDB.GetWordsRecord(id, out q, out a);
@@ -365,6 +366,7 @@ namespace FastLearner
                 return true;
             }
 
+            frm.Dispose();
             return false;
         }
 
