@@ -8,8 +8,7 @@ namespace FastLearner
     public class WordsListViewTools: GroupsListViewTools
     {
         /// <summary>
-        /// Sorts by the column enum held in the header's Tag. On this list several enum names stand
-        /// for other data, as the captions show.
+        /// Sorts by the column enum held in the header's Tag.
         /// </summary>
         class ListViewItemComparer : IComparer
         {
@@ -38,8 +37,8 @@ namespace FastLearner
                     GroupsListViewTools.ListViewColumns clID = (GroupsListViewTools.ListViewColumns)lView.Columns[col].Tag;
                     switch (clID)
                     {
-                        case GroupsListViewTools.ListViewColumns.name:
-                        case GroupsListViewTools.ListViewColumns.learnedItemsCount:
+                        case GroupsListViewTools.ListViewColumns.lang1:
+                        case GroupsListViewTools.ListViewColumns.lang2:
                             returnVal = String.Compare(xItem.SubItems[col].Text, yItem.SubItems[col].Text);
                             break;
                         case GroupsListViewTools.ListViewColumns.known:
@@ -47,13 +46,13 @@ namespace FastLearner
                             // The text is parsed as a number, so 10 sorts after 9.
                             returnVal = Decimal.Compare(Convert.ToDecimal(xItem.SubItems[col].Text), Convert.ToDecimal(yItem.SubItems[col].Text));
                             break;
-                        case GroupsListViewTools.ListViewColumns.allItemsCount:
-                        case GroupsListViewTools.ListViewColumns.testItemsCount:
+                        case GroupsListViewTools.ListViewColumns.learned1:
+                        case GroupsListViewTools.ListViewColumns.learned2:
                             // These columns hold dates; the DateTime is kept in the subitem Tag,
                             // not in the text.
                             returnVal = DateTime.Compare((DateTime)xItem.SubItems[col].Tag, (DateTime)yItem.SubItems[col].Tag);
                             break;
-                        case GroupsListViewTools.ListViewColumns.notLearnedItemsCount:
+                        case GroupsListViewTools.ListViewColumns.difficulty:
                             // Difficulty value comes from the subitem Tag, which must hold a boxed
                             // float.
                             float vx = (float)xItem.SubItems[col].Tag;
@@ -118,24 +117,24 @@ namespace FastLearner
             if (lv.Columns.Count < 2)
                 lv.Columns.Add("");
 
-            //set name
-            lv.Columns[0].Tag = ListViewColumns.name;
+            //set lang1
+            lv.Columns[0].Tag = ListViewColumns.lang1;
             lv.Columns[0].Width = (int)cfgColumnSizes[0];
-            lv.Columns[0].Text = GetColumnCaption(ListViewColumns.name);
-            //set learnedItemsCount
-            lv.Columns[1].Tag = ListViewColumns.learnedItemsCount;
+            lv.Columns[0].Text = GetColumnCaption(ListViewColumns.lang1);
+            //set lang2
+            lv.Columns[1].Tag = ListViewColumns.lang2;
             lv.Columns[1].Width = (int)cfgColumnSizes[1];
-            lv.Columns[1].Text = GetColumnCaption(ListViewColumns.learnedItemsCount);
+            lv.Columns[1].Text = GetColumnCaption(ListViewColumns.lang2);
 
-            int name = 0;
-            int learned = 1;
+            int lang1Index = 0;
+            int lang2Index = 1;
 
             for (int i = 0; i < cfgColumns.Count; i++)
             {
                 ListViewColumns cc = cfgColumns[i];
                 // Only optional columns within this list's range are added; the fixed two are set
                 // above.
-                if (cc > ListViewColumns.learnedItemsCount && cc <= lastColumnIndex)
+                if (cc > ListViewColumns.lang2 && cc <= lastColumnIndex)
                 {
                     ColumnHeader ch = lv.Columns.Add(GetColumnCaption(cc));
                     ch.Tag = cc;
@@ -147,15 +146,15 @@ namespace FastLearner
 
                 }
 
-                if (cc == ListViewColumns.name)
-                    name = i;
-                if (cc == ListViewColumns.learnedItemsCount)
-                    learned = i;
+                if (cc == ListViewColumns.lang1)
+                    lang1Index = i;
+                if (cc == ListViewColumns.lang2)
+                    lang2Index = i;
             }
 
             // Places the fixed columns at their saved positions among the configured ones.
-            lv.Columns[0].DisplayIndex = name;
-            lv.Columns[1].DisplayIndex = learned;
+            lv.Columns[0].DisplayIndex = lang1Index;
+            lv.Columns[1].DisplayIndex = lang2Index;
 
 
             SetSortColumn(GetColumnIndex(cfgSortColumn[0]), true);
@@ -167,19 +166,19 @@ namespace FastLearner
             string str;
             switch (id)
             {
-                case ListViewColumns.name:
+                case ListViewColumns.lang1:
                     str = common.uiTrans.Trans("ICOL_QUESTION");
                     break;
-                case ListViewColumns.learnedItemsCount:
+                case ListViewColumns.lang2:
                     str = common.uiTrans.Trans("ICOL_ANSWER");
                     break;
-                case ListViewColumns.notLearnedItemsCount:
+                case ListViewColumns.difficulty:
                     str = common.uiTrans.Trans("ICOL_DIFFICULTY");
                     break;
-                case ListViewColumns.allItemsCount:
+                case ListViewColumns.learned1:
                     str = common.uiTrans.Trans("ICOL_LEARNED_AT");
                     break;
-                case ListViewColumns.testItemsCount:
+                case ListViewColumns.learned2:
                     str = common.uiTrans.Trans("ICOL_LEARNED_AT_INVERSED");
                     break;
                 case ListViewColumns.known:

@@ -124,8 +124,8 @@ namespace FastLearner
             }
             if (config.dbEditWordsCollumns.Count <= 0)
             {
-                config.dbEditWordsCollumns = new List<GroupsListViewTools.ListViewColumns>(new GroupsListViewTools.ListViewColumns[] {GroupsListViewTools.ListViewColumns.name, 
-                    GroupsListViewTools.ListViewColumns.learnedItemsCount, GroupsListViewTools.ListViewColumns.notLearnedItemsCount });
+                config.dbEditWordsCollumns = new List<GroupsListViewTools.ListViewColumns>(new GroupsListViewTools.ListViewColumns[] {GroupsListViewTools.ListViewColumns.lang1, 
+                    GroupsListViewTools.ListViewColumns.lang2, GroupsListViewTools.ListViewColumns.difficulty });
             }
             // The translation is loaded after every read, including the fallback to defaults, so
             // the interface always follows config.translationFile.

@@ -1119,22 +1119,20 @@ namespace FastLearner {
                 }
 
                 // Sub-items are appended in column order, so the column order decides the sub-item
-                // order. The enum values are reused with other meanings here: learnedItemsCount is
-                // the second language, notLearnedItemsCount is difficulty, allItemsCount is
-                // learned1 and testItemsCount is learned2.
+                // order.
                 for (int c = 0; c < lv.Columns.Count; c++) {
                     GroupsListViewTools.ListViewColumns tag = (GroupsListViewTools.ListViewColumns)lv.Columns[c].Tag;
                     switch (tag) {
-                        case GroupsListViewTools.ListViewColumns.name:
+                        case GroupsListViewTools.ListViewColumns.lang1:
                             lvItem.Text = ShortenWord(lang1);
                             break;
-                        case GroupsListViewTools.ListViewColumns.learnedItemsCount:
+                        case GroupsListViewTools.ListViewColumns.lang2:
                             lvItem.SubItems.Add(ShortenWord(lang2));
                             break;
-                        case GroupsListViewTools.ListViewColumns.notLearnedItemsCount:
+                        case GroupsListViewTools.ListViewColumns.difficulty:
                             ComputeDifficulty(known, unknown, lvItem);
                             break;
-                        case GroupsListViewTools.ListViewColumns.allItemsCount:
+                        case GroupsListViewTools.ListViewColumns.learned1:
                             DateTime learned1;
                             if (r["learned1"] == DBNull.Value) {
                                 learned1 = DateTime.MinValue;
@@ -1156,7 +1154,7 @@ namespace FastLearner {
                             lvsi1.Tag = learned1;
                             lvItem.SubItems.Add(lvsi1);
                             break;
-                        case GroupsListViewTools.ListViewColumns.testItemsCount:
+                        case GroupsListViewTools.ListViewColumns.learned2:
                             DateTime learned2;
                             if (r["learned2"] == DBNull.Value) {
                                 learned2 = DateTime.MinValue;
