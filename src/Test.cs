@@ -229,21 +229,21 @@ namespace FastLearner
             _positive++;
             testItems[_currentWordIndex].known++;
 
-            DateTime know;
-            DateTime unknow;
-            int nKnow;
-            int nUnknow;
+            DateTime learned1;
+            DateTime learned2;
+            int known;
+            int unknown;
             int temp;
 
             /* save result to db */
-            common.mainDB.GetResults(testItems[_currentWordIndex].id, out know, out unknow, out nKnow, out nUnknow, out temp);
-            nKnow++;
+            common.mainDB.GetResults(testItems[_currentWordIndex].id, out learned1, out learned2, out known, out unknown, out temp);
+            known++;
 
             // Clears the temp flag unless the user just added this same item to temp.
             if (common.config.autoRemoveFromTemp && _autoRemoveFromTempSkipID != testItems[_currentWordIndex].id)
                 temp = 0;
 
-            common.mainDB.UpdateResults(testItems[_currentWordIndex].id, know, unknow, nKnow, nUnknow, temp);
+            common.mainDB.UpdateResults(testItems[_currentWordIndex].id, learned1, learned2, known, unknown, temp);
 
             testItems.RemoveAt(_currentWordIndex);
             SelectRandomWord();
@@ -252,20 +252,20 @@ namespace FastLearner
         {
             _negative++;
             testItems[_currentWordIndex].unknown++;
-            DateTime know;
-            DateTime unknow;
-            int nKnow;
-            int nUnknow;
+            DateTime learned1;
+            DateTime learned2;
+            int known;
+            int unknown;
             int temp;
 
             /* save result to db */
-            common.mainDB.GetResults(testItems[_currentWordIndex].id, out know, out unknow, out nKnow, out nUnknow, out temp);
-            nUnknow++;
+            common.mainDB.GetResults(testItems[_currentWordIndex].id, out learned1, out learned2, out known, out unknown, out temp);
+            unknown++;
 
             if (common.config.autoRemoveFromTemp && _autoRemoveFromTempSkipID != testItems[_currentWordIndex].id)
                 temp = 0;
 
-            common.mainDB.UpdateResults(testItems[_currentWordIndex].id, know, unknow, nKnow, nUnknow, temp);
+            common.mainDB.UpdateResults(testItems[_currentWordIndex].id, learned1, learned2, known, unknown, temp);
 
             SelectRandomWord();
         }
@@ -279,25 +279,25 @@ namespace FastLearner
             _learned++;
             testItems[_currentWordIndex].known++;
 
-            DateTime know;
-            DateTime unknow;
-            int nKnow;
-            int nUnknow;
+            DateTime learned1;
+            DateTime learned2;
+            int known;
+            int unknown;
             int temp;
 
             /* save result to db */
-            common.mainDB.GetResults(testItems[_currentWordIndex].id, out know, out unknow, out nKnow, out nUnknow, out temp);
-            nKnow++;
+            common.mainDB.GetResults(testItems[_currentWordIndex].id, out learned1, out learned2, out known, out unknown, out temp);
+            known++;
 
             if (common.config.inversedTest)
-                unknow = DateTime.Now;
+                learned2 = DateTime.Now;
             else
-                know = DateTime.Now;
+                learned1 = DateTime.Now;
 
             if (common.config.autoRemoveFromTemp && _autoRemoveFromTempSkipID != testItems[_currentWordIndex].id)
                 temp = 0;
 
-            common.mainDB.UpdateResults(testItems[_currentWordIndex].id, know, unknow, nKnow, nUnknow, temp);
+            common.mainDB.UpdateResults(testItems[_currentWordIndex].id, learned1, learned2, known, unknown, temp);
 
             testItems.RemoveAt(_currentWordIndex);
             SelectRandomWord();
@@ -333,19 +333,19 @@ namespace FastLearner
         /// </summary>
         internal void AddToTemp(long id)
         {        
-            DateTime know;
-            DateTime unknow;
-            int nKnow;
-            int nUnknow;
+            DateTime learned1;
+            DateTime learned2;
+            int known;
+            int unknown;
             int temp;
 
             // get results
             common.mainDB.GetResults(id, 
-                out know, out unknow, out nKnow, out nUnknow, out temp);
+                out learned1, out learned2, out known, out unknown, out temp);
 
             // save result
-            common.mainDB.UpdateResults(id, know, 
-                unknow, nKnow, nUnknow, 1);
+            common.mainDB.UpdateResults(id, learned1, 
+                learned2, known, unknown, 1);
         }
         internal bool CorrectCurrentItem()
         {

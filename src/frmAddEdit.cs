@@ -74,8 +74,8 @@ namespace FastLearner {
         public void SetResultsToDialogControls()
         {
             DateTime learned1, learned2;
-            int known, unknown, timesLearned;
-            common.mainDB.GetResults(currentWordID, out learned1, out learned2, out known, out unknown, out timesLearned);
+            int known, unknown, inTemp;
+            common.mainDB.GetResults(currentWordID, out learned1, out learned2, out known, out unknown, out inTemp);
             // DateTime.MinValue stands for "not learned" and maps to an unchecked picker.
             // SaveResultsFromDialogControls writes it back the same way.
             if (learned1 != DateTime.MinValue) { dtLearned1.Checked = true; dtLearned1.Value = learned1; }
@@ -86,13 +86,13 @@ namespace FastLearner {
             updownKnown.Value = known;
             updownUnknown.Value = unknown;
             // This only ever checks the box. It starts unchecked, so a zero count leaves it clear.
-            if (timesLearned > 0) { chkIsInTemp.Checked = true; }
+            if (inTemp > 0) { chkIsInTemp.Checked = true; }
         }
 
         public void SaveResultsFromDialogControls()
         {
             DateTime learned1 = DateTime.MinValue, learned2 = DateTime.MinValue;
-            int known = 0, unknown = 0, timesLearned = 0;
+            int known = 0, unknown = 0, inTemp = 0;
             if(dtLearned1.Checked)
                  learned1 = dtLearned1.Value ;
             if(dtLearned2.Checked)
@@ -101,8 +101,8 @@ namespace FastLearner {
             unknown = (int)updownUnknown.Value ;
             // Temporary-group membership is stored as 1 or 0, so any higher stored count becomes
             // 1.
-            if(chkIsInTemp.Checked) timesLearned = 1;
-            common.mainDB.UpdateResults(currentWordID, learned1, learned2, known, unknown, timesLearned);
+            if(chkIsInTemp.Checked) inTemp = 1;
+            common.mainDB.UpdateResults(currentWordID, learned1, learned2, known, unknown, inTemp);
         }
 
         public DialogResult ShowAddDialog(long defGroupID)

@@ -45,10 +45,10 @@ namespace FastLearner
 			lblTotal.Text = common.mainTest.count.ToString();
 			// Rate is integer percent of answered items, truncated: 7 right of 9 answered gives
 			// 700 / 9 = 77 %.
-			int ret = common.mainTest.negative + common.mainTest.positive;
-			if ( ret > 0)
+			int answered = common.mainTest.negative + common.mainTest.positive;
+			if ( answered > 0)
 			{
-                lblResult.Text = (common.mainTest.positive*100 / ret).ToString() + " %";
+                lblResult.Text = (common.mainTest.positive*100 / answered).ToString() + " %";
             }
             else
             {
