@@ -111,8 +111,8 @@ namespace FastLearner
 		{
 			if (common.isRunningXPOrLater)
 			{
-				lv.Groups.Add("normal", common.uiTrans.Trans("LV_GROUP_NORMAL"));
-				lv.Groups.Add("special", common.uiTrans.Trans("LV_GROUP_SPECIAL"));
+				lv.Groups.Add(common.groupNormal, common.uiTrans.Trans("LV_GROUP_NORMAL"));
+				lv.Groups.Add(common.groupSpecial, common.uiTrans.Trans("LV_GROUP_SPECIAL"));
 			}
 
 			// create name column

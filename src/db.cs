@@ -426,7 +426,7 @@ namespace FastLearner {
             while (r.Read()) {
                 ListViewItem lvItem = lv.Items.Add(r["name"].ToString());
                 if (common.isRunningXPOrLater) {
-                    lvItem.Group = lv.Groups["normal"];
+                    lvItem.Group = lv.Groups[common.groupNormal];
                 }
                 long id = (long)r["id"];
                 lvItem.Tag = id;
@@ -443,7 +443,7 @@ namespace FastLearner {
                 AddGroupLVItemSubItems(lvItem, -1);
 
                 if (common.isRunningXPOrLater) {
-                    lvItem.Group = lv.Groups["special"];
+                    lvItem.Group = lv.Groups[common.groupSpecial];
                 }
                 lvItem.Tag = (long)(-1);
             }
@@ -1032,8 +1032,8 @@ namespace FastLearner {
         /// </summary>
         private string ShortenWord(string str) {
             int firstNL = str.IndexOf("\r\n");
-            if (firstNL > 30 || firstNL < 0) {
-                firstNL = 30;
+            if (firstNL > common.maxTextLengthInWordList || firstNL < 0) {
+                firstNL = common.maxTextLengthInWordList;
             }
 
             if (str.Length <= firstNL) {
@@ -1395,8 +1395,8 @@ namespace FastLearner {
         /// row is written for curUser.
         /// </summary>
         public bool InsertResults(long idword, DateTime learned1, DateTime learned2, int known, int unknown, int intemp) {
-            string learnedStr1 = learned1.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
-            string learnedStr2 = learned2.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+            string learnedStr1 = learned1.ToString(common.SQLiteDateTimeFormat, CultureInfo.InvariantCulture);
+            string learnedStr2 = learned2.ToString(common.SQLiteDateTimeFormat, CultureInfo.InvariantCulture);
             if (known < 0) {
                 known = 0;
             }
@@ -1457,8 +1457,8 @@ namespace FastLearner {
                 DeleteResult(idword);
             }
 
-            string learnedStr1 = learned1.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
-            string learnedStr2 = learned2.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+            string learnedStr1 = learned1.ToString(common.SQLiteDateTimeFormat, CultureInfo.InvariantCulture);
+            string learnedStr2 = learned2.ToString(common.SQLiteDateTimeFormat, CultureInfo.InvariantCulture);
             if (known < 0) {
                 known = 0;
             }

@@ -109,7 +109,7 @@ namespace FastLearner
                 common.config.translationFile = common.GetFilename(translations[index].filename);
             }
             else
-                common.config.translationFile = "english.cut";
+                common.config.translationFile = common.defaultTranslationFile;
             // Reload the strings first, then retranslate this dialog, the main form and any child
             // page so they all show the new language. The cast throws if the child page does not
             // implement FormTranslation.
