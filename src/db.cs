@@ -974,7 +974,7 @@ namespace FastLearner {
                         diff = 0.2f;
                     }
                 } else {
-                    diff = (float)known / (float)unknown;
+                    diff = (float)known / unknown;
                 }
                 // The thresholds are checked in ascending order and each later match overrides the
                 // earlier one, so the highest threshold reached decides.
@@ -1091,7 +1091,7 @@ namespace FastLearner {
             cmd.CommandText = "SELECT count(*) FROM words " + extension;
             // Runs with the same FROM and WHERE clause as the row query, so the progress maximum
             // matches the rows that will be read.
-            long maxCount = (int)(long)cmd.ExecuteScalar();
+            long maxCount = (long)cmd.ExecuteScalar();
 
             // retrieving wanted word groups
             cmd.CommandText = "SELECT * FROM words " + extension;

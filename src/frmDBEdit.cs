@@ -293,7 +293,7 @@ namespace FastLearner
                 miDeleteWord.Enabled = clickOnItem;
 
                 Point p = new Point(e.X, e.Y);
-                this.wordsContextMenu.Show((Control)lvWords, p);
+                this.wordsContextMenu.Show(lvWords, p);
             }
         }
 
@@ -366,7 +366,7 @@ namespace FastLearner
                 // Clearing the temporary group is offered only when it holds items.
                 this.mnuClearTemp.Enabled = (common.mainDB.GetNumberOfTempGroupItems() > 0);
 
-                this.groupsContextMenu.Show((Control)lvGroups, p);
+                this.groupsContextMenu.Show(lvGroups, p);
             }
         }
         private void AddWords(ListViewItem lvItem)

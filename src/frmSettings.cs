@@ -141,7 +141,7 @@ namespace FastLearner
 		{
 		long tempid;
 
-		// Read the old selection before line 143 replaces the list, because combo index i refers
+		// Read the old selection before listUsers replaces the list, because combo index i refers
 		// to profiles[i-1] of the previous list. On the first call SelectedIndex is -1, so tempid
 		// stays -1.
 		tempid=cbProfiles.SelectedIndex;
@@ -151,7 +151,7 @@ namespace FastLearner
 		if(profiles!=null && tempid>0)
 			{
 			tempid-=1;
-			if((long)profiles.Count<=tempid)
+			if(profiles.Count<=tempid)
 				{
 				// The old index is past the end of the old list, so fall back to the stored
 				// autoload flags.

@@ -26,7 +26,7 @@ namespace FastLearner
 		{
 			// The save button appears only for an aborted test, because only then are there
 			// unanswered items left to copy into the temporary group.
-			btnSaveToTemp.Visible = !common.mainTest.finished; ;
+			btnSaveToTemp.Visible = !common.mainTest.finished;
 
 			if (common.mainTest.finished)
 			{
