@@ -98,8 +98,7 @@ namespace FastLearner {
 
             Connect();
 
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
 
             cmd.CommandText = "SELECT name FROM sqlite_master WHERE type='table' AND name=@name;";
             cmd.Parameters.AddWithValue("@name", tableName);
@@ -122,8 +121,7 @@ namespace FastLearner {
         protected void InsertInitialRecords() {
             Connect();
 
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
 
             string initialData = @"INSERT INTO `groups` VALUES (1,'Clothes');" + 
 @"INSERT INTO `words` VALUES(1, 'trousers', 'kalhoty');" +
@@ -179,8 +177,7 @@ namespace FastLearner {
 
             Connect();
 
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = @"CREATE TABLE IF NOT EXISTS words (id INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT , lang1 TEXT, lang2 TEXT);";
             cmd.ExecuteNonQuery();
             cmd.CommandText = @"CREATE TABLE IF NOT EXISTS groups (id INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT , name TEXT UNIQUE);";
@@ -213,8 +210,7 @@ namespace FastLearner {
         public string GetGroupName(long id) {
             string name = null;
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM groups WHERE id=\"" + id + "\";";
             SQLiteDataReader r = cmd.ExecuteReader();
             while (r.Read()) {
@@ -229,8 +225,7 @@ namespace FastLearner {
         public long GetGroupToWhichWordBelongsTo(long idword) {
             long id = -1;
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM groupword WHERE idword=\"" + idword + "\";";
             SQLiteDataReader r = cmd.ExecuteReader();
             while (r.Read()) {
@@ -245,8 +240,7 @@ namespace FastLearner {
         public long GetGroupID(string name) {
             long id = -1;
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM groups WHERE name='" + GetSafeString(name) + "';";
             SQLiteDataReader r = cmd.ExecuteReader();
             while (r.Read()) {
@@ -272,8 +266,7 @@ namespace FastLearner {
         /// </summary>
         public void DeleteGroup(long id) {
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "DELETE FROM groups WHERE id=" + id + ";";
             cmd.ExecuteNonQuery();
             RemoveAllWordsFromGroup(id);
@@ -402,8 +395,7 @@ namespace FastLearner {
 
         public void ClearTempGroup() {
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             // Takes the current user's words out of every temporary group.
             cmd.CommandText = "UPDATE results SET intemp=0 WHERE iduser=" + currentUser + " AND intemp>0;";
             cmd.ExecuteNonQuery();
@@ -417,8 +409,7 @@ namespace FastLearner {
         /// </summary>
         public void ListGroups(ListView lv) {
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM groups;";
             SQLiteDataReader r = cmd.ExecuteReader();
             lv.BeginUpdate();
@@ -467,8 +458,7 @@ namespace FastLearner {
         public long ListGroups(ComboBox cb, int selIndex) {
             long countRecords = 0;
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM groups;";
             SQLiteDataReader r = cmd.ExecuteReader();
             cb.BeginUpdate();
@@ -508,8 +498,7 @@ namespace FastLearner {
             }
 
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT results.* FROM words,results WHERE words.id=results.idword AND intemp=" + idgroup + " AND iduser=" + currentUser + " ;";
             SQLiteDataReader r = cmd.ExecuteReader();
             while (r.Read()) {
@@ -565,8 +554,7 @@ namespace FastLearner {
         public int GetNumberOfTempGroupItems() {
             int count = 0;
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT count(*) FROM words,results WHERE words.id=results.idword AND intemp>0 AND iduser=" + currentUser + " ;";
             count = (int)(long)cmd.ExecuteScalar();
             cmd.Dispose();
@@ -582,8 +570,7 @@ namespace FastLearner {
             }
 
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT count(*) FROM words,groupword WHERE groupword.idword=words.id AND idgroup=" + idgroup + ";";
             words = (int)(long)cmd.ExecuteScalar();
             cmd.Dispose();
@@ -608,8 +595,7 @@ namespace FastLearner {
             }
 
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
 
             // Runs while this method already holds the connection, so the nested Connect only
             // increments the counter.
@@ -665,8 +651,7 @@ namespace FastLearner {
         public bool GroupExists(string name) {
             bool exists = false;
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT name FROM groups WHERE name='" + GetSafeString(name) + "';";
             SQLiteDataReader r = cmd.ExecuteReader();
             while (r.Read()) {
@@ -681,8 +666,7 @@ namespace FastLearner {
         public bool GroupExists(long id) {
             bool exists = false;
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT id FROM groups WHERE id=" + id + ";";
             SQLiteDataReader r = cmd.ExecuteReader();
             while (r.Read()) {
@@ -708,8 +692,7 @@ namespace FastLearner {
             }
 
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "INSERT INTO groups (name) VALUES ('" + GetSafeString(newName) + "'); SELECT last_insert_rowid() AS RecordID;";
             long id = (long)cmd.ExecuteScalar();
             cmd.Dispose();
@@ -719,8 +702,7 @@ namespace FastLearner {
 
         public void RenameGroup(long id, string newName) {
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "UPDATE groups SET name='" + GetSafeString(newName) + "' WHERE id=\"" + id + "\" ;";
             cmd.ExecuteNonQuery();
             cmd.Dispose();
@@ -729,8 +711,7 @@ namespace FastLearner {
 
         public void RenameGroup(string oldName, string newName) {
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "UPDATE groups SET name='" + GetSafeString(newName) + "' WHERE name='" + GetSafeString(oldName) + "' ;";
             cmd.ExecuteNonQuery();
             cmd.Dispose();
@@ -755,8 +736,7 @@ namespace FastLearner {
 
         public void RemoveWordFromAllGroups(long idword) {
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "DELETE FROM groupword WHERE idword=" + idword + ";";
             cmd.ExecuteNonQuery();
             cmd.Dispose();
@@ -770,8 +750,7 @@ namespace FastLearner {
         public void DeleteAllWordsFromGroup(long idgroup) {
             List<long> deletedWords = new List<long>();
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT words.id FROM words, groupword WHERE idword=words.id AND idgroup=" + idgroup;
             SQLiteDataReader r = cmd.ExecuteReader();
             while (r.Read()) {
@@ -808,8 +787,7 @@ namespace FastLearner {
             DeleteAllWordsFromGroup(idgroup);
 
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "DELETE FROM groupword WHERE idgroup=" + idgroup + ";";
             cmd.ExecuteNonQuery();
             cmd.Dispose();
@@ -831,8 +809,7 @@ namespace FastLearner {
 
         public long InsertWord(string lang1, string lang2) {
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "INSERT INTO words (lang1, lang2) VALUES ('" + GetSafeString(lang1) + "', '" + GetSafeString(lang2) + "'); SELECT last_insert_rowid() AS RecordID;";
             long id = (long)cmd.ExecuteScalar();
             cmd.Dispose();
@@ -870,8 +847,7 @@ namespace FastLearner {
         /// </summary>
         public void DeleteWord(long id) {
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "DELETE FROM words WHERE id=" + id + ";";
             cmd.ExecuteNonQuery();
             RemoveWordFromAllGroups(id);
@@ -883,8 +859,7 @@ namespace FastLearner {
         public bool WordExists(long id) {
             bool exists = false;
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT id FROM words WHERE id=" + id + ";";
             SQLiteDataReader r = cmd.ExecuteReader();
             while (r.Read()) {
@@ -899,8 +874,7 @@ namespace FastLearner {
         public bool WordIsInGroup(long idWord, long idGroup) {
             bool exists = false;
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM groupword WHERE idword=" + idWord + " AND idgroup=" + idGroup + ";";
             SQLiteDataReader r = cmd.ExecuteReader();
             while (r.Read()) {
@@ -920,8 +894,7 @@ namespace FastLearner {
                 return;
             }
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "INSERT INTO groupword (idword, idgroup) VALUES (\"" + idWord + "\", \"" + idGroup + "\");";
             cmd.ExecuteNonQuery();
             cmd.Dispose();
@@ -1054,8 +1027,7 @@ namespace FastLearner {
             frmProgress.DelayedShow(parentForm);
 
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM words ";
             SQLiteDataReader r;
 
@@ -1239,8 +1211,7 @@ namespace FastLearner {
 
             Connect();
 
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM words ";
 
             string extension = "";
@@ -1314,8 +1285,7 @@ namespace FastLearner {
         /// </summary>
         public bool GetWordsRecord(long id, out string lang1, out string lang2) {
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM words WHERE id=" + id;
             SQLiteDataReader r = cmd.ExecuteReader();
             lang1 = "";
@@ -1333,8 +1303,7 @@ namespace FastLearner {
         public bool ResultsExists(long idword) {
             bool exists = false;
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM results WHERE iduser='" + currentUser + "' AND idword='" + idword + "';";
             SQLiteDataReader r = cmd.ExecuteReader();
             if (r.Read()) {
@@ -1358,8 +1327,7 @@ namespace FastLearner {
         public bool GetResults(long idword, out DateTime learned1, out DateTime learned2, out int known, out int unknown, out int intemp) {
             long count = 0;
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM results WHERE iduser='" + currentUser + "' AND idword='" + idword + "';";
             SQLiteDataReader r = cmd.ExecuteReader();
             learned1 = DateTime.MinValue;
@@ -1404,8 +1372,7 @@ namespace FastLearner {
                 unknown = 0;
             }
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "INSERT INTO results (iduser, idword, learned1, learned2, known, unknown, intemp) VALUES ('" + curUser + "' , '" + idword + "' , '" + learnedStr1 + "' , '" + learnedStr2 + "' , '" + known + "' , '" + unknown + "' , '" + intemp + "' );";
             cmd.ExecuteNonQuery();
             cmd.Dispose();
@@ -1415,8 +1382,7 @@ namespace FastLearner {
 
         public void DeleteResultsForUser(long iduser) {
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "DELETE FROM results WHERE iduser='" + iduser + "';";
             cmd.ExecuteNonQuery();
             cmd.Dispose();
@@ -1425,8 +1391,7 @@ namespace FastLearner {
 
         public void DeleteResultForAllUsers(long idword) {
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "DELETE FROM results WHERE idword='" + idword + "';";
             cmd.ExecuteNonQuery();
             cmd.Dispose();
@@ -1435,8 +1400,7 @@ namespace FastLearner {
 
         public void DeleteResult(long idword) {
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "DELETE FROM results WHERE idword='" + idword + "' AND iduser='" + currentUser + "';";
             cmd.ExecuteNonQuery();
             cmd.Dispose();
@@ -1466,8 +1430,7 @@ namespace FastLearner {
                 unknown = 0;
             }
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "UPDATE results SET learned1='" + learnedStr1 + "', learned2='" + learnedStr2 + "', known='" + known + "', unknown='" + unknown + "', intemp='" + intemp + "' WHERE idword='" + idword + "' AND iduser='" + currentUser + "';";
             cmd.ExecuteNonQuery();
             cmd.Dispose();
@@ -1482,8 +1445,7 @@ namespace FastLearner {
                 return true;
             }
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "UPDATE words SET ";
             if (lang1 != null) {
                 cmd.CommandText += " lang1='" + GetSafeString(lang1) + "' , ";
@@ -1557,8 +1519,7 @@ namespace FastLearner {
             string newName = SimplifyUserName(name);
             bool exists = false;
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM users WHERE simplename='" + GetSafeString(newName) + "';";
             SQLiteDataReader r = cmd.ExecuteReader();
             while (r.Read()) {
@@ -1574,8 +1535,7 @@ namespace FastLearner {
             string newName = SimplifyUserName(name);
             bool exists = false;
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM users WHERE cfgname='" + GetSafeString(newName) + "';";
             SQLiteDataReader r = cmd.ExecuteReader();
             while (r.Read()) {
@@ -1590,8 +1550,7 @@ namespace FastLearner {
         public bool UserExists(long id) {
             bool exists = false;
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM users WHERE id=\"" + id + "\";";
             SQLiteDataReader r = cmd.ExecuteReader();
             while (r.Read()) {
@@ -1613,8 +1572,7 @@ namespace FastLearner {
             }
 
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "INSERT INTO users (name, simplename, cfgname, autoload, current) VALUES ('" + GetSafeString(name) + "' , '" + GetSafeString(SimplifyUserName(name)) + "' , '" + GetSafeString(GetNewCfgName(name)) + "', '0', '0' ); SELECT last_insert_rowid() AS RecordID;";
             long id = (long)cmd.ExecuteScalar();
             cmd.Dispose();
@@ -1624,8 +1582,7 @@ namespace FastLearner {
 
         public void ClearUserToAutoload() {
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "UPDATE users SET autoload=0 ;";
             cmd.ExecuteNonQuery();
             cmd.Dispose();
@@ -1634,8 +1591,7 @@ namespace FastLearner {
 
         public void ClearUserToAutoload(long id) {
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "UPDATE users SET autoload=0 WHERE id=" + id + ";";
             cmd.ExecuteNonQuery();
             cmd.Dispose();
@@ -1648,8 +1604,7 @@ namespace FastLearner {
         /// </summary>
         public void SetUserToAutoload(long id) {
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "UPDATE users SET autoload=0 WHERE autoload=1;";
             cmd.ExecuteNonQuery();
             cmd.CommandText = "UPDATE users SET autoload=1 WHERE id=" + id + ";";
@@ -1664,8 +1619,7 @@ namespace FastLearner {
         /// </summary>
         public void SetCurrentUser(long id) {
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "UPDATE users SET current=0 WHERE current=1;";
             cmd.ExecuteNonQuery();
             cmd.CommandText = "UPDATE users SET current=1 WHERE id=" + id + ";";
@@ -1677,8 +1631,7 @@ namespace FastLearner {
         public long GetUserToAutoload() {
             long id = -1;
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM users WHERE autoload=1;";
             SQLiteDataReader r = cmd.ExecuteReader();
             if (r.Read()) {
@@ -1693,8 +1646,7 @@ namespace FastLearner {
         public long GetCurrentUser() {
             long id = -1;
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM users WHERE current=1;";
             SQLiteDataReader r = cmd.ExecuteReader();
             if (r.Read()) {
@@ -1709,8 +1661,7 @@ namespace FastLearner {
         public string GetUserName(long id) {
             string name = "";
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM users WHERE id=\"" + id + "\";";
             SQLiteDataReader r = cmd.ExecuteReader();
             if (r.Read()) {
@@ -1725,8 +1676,7 @@ namespace FastLearner {
         public string GetUserSimpleName(long id) {
             string simpleName = "";
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM users WHERE id=\"" + id + "\";";
             SQLiteDataReader r = cmd.ExecuteReader();
             if (r.Read()) {
@@ -1741,8 +1691,7 @@ namespace FastLearner {
         public string GetUserCfgName(long id) {
             string cfgName = "";
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM users WHERE id=\"" + id + "\";";
             SQLiteDataReader r = cmd.ExecuteReader();
             if (r.Read()) {
@@ -1757,8 +1706,7 @@ namespace FastLearner {
         public long GetUserID(string name) {
             long id = -1;
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM users WHERE simplename='" + GetSafeString(SimplifyUserName(name)) + "';";
             SQLiteDataReader r = cmd.ExecuteReader();
             while (r.Read()) {
@@ -1783,8 +1731,7 @@ namespace FastLearner {
         /// </summary>
         public void DeleteUser(long id) {
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "DELETE FROM users WHERE id=" + id + ";";
             cmd.ExecuteNonQuery();
             cmd.Dispose();
@@ -1798,8 +1745,7 @@ namespace FastLearner {
         public List<UserInfo> listUsers() {
             List<UserInfo> l = new List<UserInfo>();
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM users;";
             SQLiteDataReader r = cmd.ExecuteReader();
             while (r.Read()) {
@@ -1835,8 +1781,7 @@ namespace FastLearner {
         public long ListUsers(ComboBox cb, int selIndex) {
             long countRecords = 0;
             Connect();
-            SQLiteCommand cmd = new SQLiteCommand();
-            cmd = con.CreateCommand();
+            SQLiteCommand cmd = con.CreateCommand();
             cmd.CommandText = "SELECT * FROM users;";
             SQLiteDataReader r = cmd.ExecuteReader();
             cb.BeginUpdate();
