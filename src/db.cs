@@ -612,7 +612,7 @@ namespace FastLearner {
                     learned1 = (DateTime)r["learned1"];
                 }
                 DateTime learned2;
-                if (r["learned2"].GetType().Name == "DBNull") {
+                if (r["learned2"] == DBNull.Value) {
                     learned2 = DateTime.MinValue;
                 } else {
                     learned2 = (DateTime)r["learned2"];
