@@ -110,11 +110,7 @@ namespace FastLearner
       if (common.mainTest.count > 0)
       {
         common.mainForm.DisableMenuItems();
-        common.mainForm.childPage = new frmTestPage(memorizeOnly);
-        // TopLevel must be false before a form can be given a parent control.
-        common.mainForm.childPage.TopLevel = false;
-        common.mainForm.childPage.Parent = common.mainForm;
-        common.mainForm.childPage.Show();
+        common.mainForm.ShowPage(new frmTestPage(memorizeOnly));
         this.Close();
       }
       else

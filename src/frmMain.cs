@@ -52,6 +52,7 @@ namespace FastLearner
         internal void ShowPage(Form page)
         {
             childPage = page;
+            // TopLevel must be false before a form can be given a parent control.
             childPage.TopLevel = false;
             childPage.Parent = this;
             childPage.Show();

@@ -68,12 +68,9 @@ namespace FastLearner
 		#region btnClose_Click
 		private void btnClose_Click(object sender, EventArgs e)
 		{
-			// The start page is hosted as a non-top-level child of the main form and must be
-			// created before this form closes.
-			common.mainForm.childPage = new FrmStartPage();
-			common.mainForm.childPage.TopLevel = false;
-			common.mainForm.childPage.Parent = common.mainForm;
-			common.mainForm.childPage.Show();
+			// The start page is hosted in the main form and must be created before this form
+			// closes.
+			common.mainForm.ShowPage(new FrmStartPage());
 			this.Close();
 		}
 		#endregion
